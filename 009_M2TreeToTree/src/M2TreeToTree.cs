@@ -1,0 +1,38 @@
+using GenSequenceSupport;
+using M2ClrRts;
+using M2NameHandler;
+using M2NamGenerate;
+using M2NodeDefs;
+using static M2NodeDefs.Class1;
+using System.Runtime.InteropServices;
+using static Supporting.Constants;
+using static Supporting.Globals;
+using static Supporting.Macros;
+using static Supporting.NoMacros;
+using static Types.Module;
+
+namespace M2TreeToTree
+{
+    public sealed class M2TreeToTree
+    {
+        static M2TreeToTree()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Field positions come only from the FieldOffset values, not declaration order, so changing
+    /// either offset changes which bytes the two fields share.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit)]
+    internal unsafe struct TreeSlot
+    {
+        [FieldOffset(0)]
+        internal void* Pointer;
+        /// <summary>
+        /// qualTrees begins four bytes in, after Pointer's start.
+        /// </summary>
+        [FieldOffset(4)]
+        internal Sequence qualTrees;
+    }
+}

@@ -1,0 +1,6 @@
+namespace MkScanner.CommentsAndPragmas
+{
+   public sealed class CommentsAndPragmas
+   {
+   }
+}

@@ -1,0 +1,72 @@
+using System.Runtime.InteropServices;
+
+namespace GenSequenceSupport
+{
+  public sealed class GenSequenceSupport
+  {
+    internal static unsafe Element* free;
+
+    internal unsafe static void GetElement(void** p)
+    {
+      if (free != null)
+      {
+        *p = free;
+        // Pop the head of the free list by following its next field at offset 4, the same offset
+        // Element.next has.
+        free = *(Element**)((byte*)free + 4);
+      }
+      else
+      {
+        // Only when no freed node is left is a new 8-byte node allocated.
+        Storage.Storage.ALLOCATE(p, 8u);
+      }
+    }
+
+    /// <summary>
+    /// Zeroing first and last leaves an empty sequence.
+    /// </summary>
+    public static unsafe void InitSequence(Sequence* seq)
+    {
+      void* target = seq;
+      *(int*)target = 0;
+      *(int*)((byte*)target + 4) = 0;
+    }
+
+    public static unsafe byte Ended(void* cursor)
+    {
+      return (byte)(cursor == null ? 1 : 0);
+    }
+
+    public static unsafe byte NextIsLast(void* cursor)
+    {
+      if (cursor == null)
+      {
+        return 0;
+      }
+      // A zero next field at offset 4 means this element is the last. A null cursor yields 0.
+      return (byte)(*(int*)((byte*)cursor + 4) == 0 ? 1 : 0);
+    }
+
+    static unsafe GenSequenceSupport() => free = ((Element*)0);
+  }
+
+  [StructLayout(LayoutKind.Explicit)]
+  internal struct Element
+  {
+    [FieldOffset(0)]
+    internal unsafe void* child;
+
+    [FieldOffset(4)]
+    internal unsafe void* next;
+  }
+
+  [StructLayout(LayoutKind.Explicit)]
+  public struct Sequence
+  {
+    [FieldOffset(0)]
+    public unsafe void* first;
+
+    [FieldOffset(4)]
+    public unsafe void* last;
+  }
+}

@@ -1,0 +1,42 @@
+namespace MkNameHandler {
+  public sealed class MkNameHandler {
+    public static ushort sysBkt;
+    public static ushort anonBkt;
+    public static ushort stdBkt;
+    public static ushort libBkt;
+    public static ushort allocBkt;
+    public static ushort deallBkt;
+    public static ushort nonRecBkt;
+    public static ushort inlineBkt;
+    public static ushort foreignBkt;
+    public static ushort directBkt;
+
+    public static void Summary()
+    {
+      Strings.Strings.StringSummary ();
+      HashTable.HashTable.HashSummary ();
+    }
+
+    /* Commit keeps the temporary buffer as a permanent record.  */
+
+    public static void Commit ()
+    {
+      // Moving the start of temporary text up to the current end makes everything appended so far
+      // permanent.
+      Strings.Strings.tStart = Strings.Strings.tide;
+    }
+
+    public static void MarkInterimSpellix ()
+    {
+      // Marks where the next spelling begins, so Purge can roll back to here.
+      Strings.Strings.interim = Strings.Strings.tide;
+      // Reset so the hash covers only the bytes of the next spelling.
+      Strings.Strings.hashTotal = 0;
+    }
+
+    public static ushort InterimSpellix ()
+    {
+      return Strings.Strings.interim;
+    }
+  }
+}
