@@ -5,33 +5,45 @@ namespace CardSequences;
 internal struct Element {
 	[FieldOffset(0)]
 	internal uint child;
-	[FieldOffset(4)]
+	[FieldOffset(8)]
 	internal unsafe void* next;
 }
 [StructLayout(LayoutKind.Explicit)]
 public struct Sequence {
 	[FieldOffset(0)]
 	public unsafe void* first;
-	[FieldOffset(4)]
+	[FieldOffset(8)]
 	public unsafe void* last;
 }
 public sealed class CardSequences {
 	internal static unsafe Element* free;
 	/// <summary>
-	/// Takes a cell from the free list first; only when it is empty does it request 8 bytes from
-	/// Storage, matching the two 4-byte fields of Element.
+	/// Takes a cell from the free list first; only when it is empty does it request sizeof(Element)
+	/// bytes from Storage.
 	/// </summary>
 	internal static unsafe void GetElement(void** p) {
 		if (free != null) {
 			*p = free;
 			free = (Element*)free->next;
-		} else Storage.Storage.ALLOCATE(p, 8);
+		} else Storage.Storage.ALLOCATE(p, (uint)sizeof(Element));
 	}
 	public static unsafe void InitSequence(Sequence* seq) {
-		// Clears first and last through raw writes at offsets 0 and 4, leaving an empty sequence.
+		// Clears first and last through raw writes at offsets 0 and 8, leaving an empty sequence.
 		void* target = seq;
-		*(int*)target = (int) 0;
-		*(int*)((byte*)target + 4) = (int) 0;
+		*(nint*)target = (nint) 0;
+		*(nint*)((byte*)target + 8) = (nint) 0;
+	}
+	/// <summary>
+	/// Appends element in a new cell after the last one of seq.
+	/// </summary>
+	public static unsafe void LinkRight(Sequence* seq, uint element) {
+		Element* cell;
+		GetElement((void**)&cell);
+		cell->child = element;
+		cell->next = null;
+		if (seq->first == null) seq->first = cell;
+		else ((Element*)seq->last)->next = cell;
+		seq->last = cell;
 	}
 	public static unsafe byte Ended(void* cursor) => (byte)(cursor == null ? 1 : 0);
 	/// <summary>

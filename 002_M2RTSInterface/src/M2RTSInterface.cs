@@ -1,7 +1,4 @@
 namespace M2RTSInterface {
-  using M2RTS;
-  using Alphabets;
-  using NameHandler;
   
   /// <summary>
   /// All fields are static and writable, so every user reads and writes one shared set of

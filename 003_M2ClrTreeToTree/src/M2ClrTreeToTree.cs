@@ -1,5 +1,4 @@
 using System.Diagnostics.SymbolStore;
-using Types;
 using GenSequenceSupport;
 
 namespace M2ClrTreeToTree {

@@ -22,4 +22,8 @@ namespace BuildArgs
 		[FieldOffset(12)]
 		internal unsafe BufPtr* strs;
 	}
+
+	internal struct BufPtr
+	{
+	}
 }

@@ -10,4 +10,15 @@ public static unsafe M2NodeDefs.TreeRec
 public static ushort callSmbl;
 internal static NameBuf tempNam;
 }
+
+internal struct NameBuf
+{
+}
+}
+
+namespace M2NodeDefs
+{
+public struct TreeRec
+{
+}
 }

@@ -1,15 +1,7 @@
 using GenSequenceSupport;
-using M2ClrRts;
-using M2NameHandler;
 using M2NamGenerate;
 using M2NodeDefs;
-using static M2NodeDefs.Class1;
 using System.Runtime.InteropServices;
-using static Supporting.Constants;
-using static Supporting.Globals;
-using static Supporting.Macros;
-using static Supporting.NoMacros;
-using static Types.Module;
 
 namespace M2TreeToTree
 {

@@ -1,4 +1,3 @@
-using M2StructureDefs;
 namespace M2CaseSelectors {
   public sealed class M2CaseSelectors {
     /// <summary>

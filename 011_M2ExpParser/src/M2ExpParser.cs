@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using M2ClrRts;
 namespace M2ExpParser
 {
     public sealed class M2ExpParser

@@ -35,3 +35,10 @@ namespace MkScanner
       #endregion
    }
 }
+
+namespace MkAlphabets
+{
+   public enum TermSymbols
+   {
+   }
+}

@@ -66,9 +66,9 @@ namespace CardTrees
  {
   [FieldOffset(0)]
   internal uint key; // key of the binary tree node
-  [FieldOffset(4)]
-  internal unsafe void *left; // left subtree
   [FieldOffset(8)]
+  internal unsafe void *left; // left subtree
+  [FieldOffset(16)]
   internal unsafe void *right; // right subtree
  }
 			}

@@ -11,14 +11,14 @@ namespace GenSequenceSupport
       if (free != null)
       {
         *p = free;
-        // Pop the head of the free list by following its next field at offset 4, the same offset
+        // Pop the head of the free list by following its next field at offset 8, the same offset
         // Element.next has.
-        free = *(Element**)((byte*)free + 4);
+        free = *(Element**)((byte*)free + 8);
       }
       else
       {
-        // Only when no freed node is left is a new 8-byte node allocated.
-        Storage.Storage.ALLOCATE(p, 8u);
+        // Only when no freed node is left is a new node of sizeof(Element) bytes allocated.
+        Storage.Storage.ALLOCATE(p, (uint)sizeof(Element));
       }
     }
 
@@ -28,8 +28,8 @@ namespace GenSequenceSupport
     public static unsafe void InitSequence(Sequence* seq)
     {
       void* target = seq;
-      *(int*)target = 0;
-      *(int*)((byte*)target + 4) = 0;
+      *(nint*)target = 0;
+      *(nint*)((byte*)target + 8) = 0;
     }
 
     public static unsafe byte Ended(void* cursor)
@@ -43,8 +43,8 @@ namespace GenSequenceSupport
       {
         return 0;
       }
-      // A zero next field at offset 4 means this element is the last. A null cursor yields 0.
-      return (byte)(*(int*)((byte*)cursor + 4) == 0 ? 1 : 0);
+      // A zero next field at offset 8 means this element is the last. A null cursor yields 0.
+      return (byte)(*(nint*)((byte*)cursor + 8) == 0 ? 1 : 0);
     }
 
     static unsafe GenSequenceSupport() => free = ((Element*)0);
@@ -56,7 +56,7 @@ namespace GenSequenceSupport
     [FieldOffset(0)]
     internal unsafe void* child;
 
-    [FieldOffset(4)]
+    [FieldOffset(8)]
     internal unsafe void* next;
   }
 
@@ -66,7 +66,7 @@ namespace GenSequenceSupport
     [FieldOffset(0)]
     public unsafe void* first;
 
-    [FieldOffset(4)]
+    [FieldOffset(8)]
     public unsafe void* last;
   }
 }

@@ -38,5 +38,22 @@ namespace MkNameHandler {
     {
       return Strings.Strings.interim;
     }
+
+    /* CopyAndHash appends ch to the spelling and folds it into the hash.  */
+
+    public static void CopyAndHash (byte ch)
+    {
+      Strings.Strings.table[Strings.Strings.tide] = ch;
+      Strings.Strings.tide++;
+      Strings.Strings.hashTotal = Strings.Strings.hashTotal * 31 + ch;
+    }
+
+    /* MarkEnd ends the spelling with a 0 byte, which is not hashed.  */
+
+    public static void MarkEnd ()
+    {
+      Strings.Strings.table[Strings.Strings.tide] = 0;
+      Strings.Strings.tide++;
+    }
   }
 }

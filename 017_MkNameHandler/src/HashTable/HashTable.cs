@@ -10,5 +10,18 @@ namespace MkNameHandler.HashTable {
 
 #endregion Variables
 
+    internal static void HashSummary ()
+    {
+      System.Console.Error.WriteLine ("Hash table: {0} entries", entryNum);
+    } /* end HashSummary ()  */
+
   } /* end HashTable class */
 } /* end HashTable namespace.  */
+
+namespace NameKey {
+  internal struct HashEntry {
+  }
+
+  internal struct List {
+  }
+}

@@ -7,7 +7,7 @@ namespace MkNameHandler.Strings {
   internal static ushort tide = 1;
   internal static ushort interim = 1;
   internal static ushort empty = interim;
-  internal static byte[] table;
+  internal static byte[] table = new byte[ushort.MaxValue + 1];
   internal static ushort limit = 0;
   internal static uint hashTotal;
 
@@ -59,6 +59,11 @@ namespace MkNameHandler.Strings {
       uint t = (hashTotal % 5987);
       *bucket = (ushort)t;
     } /* end HashCurrentId ()  */
+
+    internal static void StringSummary ()
+    {
+      System.Console.Error.WriteLine ("String table: {0} bytes", tide - 1);
+    } /* end StringSummary ()  */
     #endregion Methods
 
   } /* end Strings class */

@@ -1,0 +1,12 @@
+using System;
+
+namespace Hello {
+    public sealed partial class Hello {
+        /// <summary>
+        /// The program's body.
+        /// </summary>
+        static void d() {
+            Console.Out.Write("Hello World\n");
+        }
+    }
+}
