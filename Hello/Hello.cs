@@ -7,7 +7,7 @@ namespace Hello {
             try {
                 // Arguments are stored before the body runs.
                 ProgArgs.ProgArgs.__save(args);
-                d();
+                Body();
             } catch (Exception exception) {
                 Traps.EmitExString(exception);
                 // Any exception exits with -1.

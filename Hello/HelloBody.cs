@@ -5,7 +5,7 @@ namespace Hello {
         /// <summary>
         /// The program's body.
         /// </summary>
-        static void d() {
+        static void Body() {
             Console.Out.Write("Hello World\n");
         }
     }
