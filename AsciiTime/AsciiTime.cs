@@ -1,5 +1,4 @@
 using System;
-using Exception = System.Exception;
 using SysClock;
 
 namespace AsciiTime
@@ -10,20 +9,18 @@ namespace AsciiTime
         /// Writes valu's decimal digits into buff from index rIdx leftward, least significant
         /// first. A zero value writes nothing, so the caller must supply any "0" itself.
         /// </summary>
-        internal static unsafe void WriteDecimalDigits(void* @this, byte* buff, uint size, uint valu, int rIdx)
+        internal static unsafe void WriteDecimalDigits(void* staticLink, byte* buff, uint size, uint valu, int rIdx)
         {
             if (valu > 0)
             {
                 do
                 {
-                    byte* num = buff;
-                    int index = rIdx;
                     // The unsigned cast makes a negative rIdx huge, so running past index zero
                     // also traps.
                     if ((uint) rIdx > size)
-                        throw new Exception(Traps.mangle((uint) index, size, 0U, "Index bounds error: % not in [% .. %]"));
+                        throw new Exception(Traps.mangle((uint) rIdx, size, 0U, "Index bounds error: % not in [% .. %]"));
                     // Adding 48 maps each digit 0..9 to its ASCII character; 7 becomes 55.
-                    num[index] = checked((byte) (valu % 10U + 48U));
+                    buff[rIdx] = checked((byte) (valu % 10U + 48U));
                     valu /= 10U;
                     rIdx = checked(rIdx - 1);
                 } while (valu > 0U);
