@@ -36,16 +36,16 @@ namespace CardTrees
  }
 
  // The recursive helper that appends the keys of a tree to a sequence in ascending order.
- internal static void LinkInOrder(void* f, void* t, CardSequences.Sequence* sq)
+ internal static void LinkInOrder(void* staticLink, void* t, CardSequences.Sequence* sq)
  {
-  // f is passed down unchanged and never read here.
+  // staticLink is passed down unchanged and never read here.
   if(t != null)
   {
    // Visiting the left subtree, then the key, then the right subtree appends keys in ascending
    // order, provided every left key is smaller and every right key larger, as Lookup also assumes.
-   LinkInOrder(f, (*(TreeBlock*)t).left, sq);
+   LinkInOrder(staticLink, (*(TreeBlock*)t).left, sq);
    CardSequences.CardSequences.LinkRight(sq, (*(TreeBlock*)t).key);
-   LinkInOrder(f, (*(TreeBlock*)t).right, sq);
+   LinkInOrder(staticLink, (*(TreeBlock*)t).right, sq);
   }
  }
 				}
