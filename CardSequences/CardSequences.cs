@@ -28,10 +28,9 @@ public sealed class CardSequences {
 		} else Storage.Storage.ALLOCATE(p, (uint)sizeof(Element));
 	}
 	public static unsafe void InitSequence(Sequence* seq) {
-		// Clears first and last through raw writes at offsets 0 and 8, leaving an empty sequence.
-		void* target = seq;
-		*(nint*)target = (nint) 0;
-		*(nint*)((byte*)target + 8) = (nint) 0;
+		// Clears first and last, leaving an empty sequence.
+		seq->first = null;
+		seq->last = null;
 	}
 	/// <summary>
 	/// Appends element in a new cell after the last one of seq.
@@ -51,7 +50,7 @@ public sealed class CardSequences {
 	/// </summary>
 	public static unsafe byte NextIsLast(void* cursor) {
 		if (cursor == null) return 0;
-		return (byte)((nint)((Element*)cursor)->next == 0 ? 1 : 0);
+		return (byte)(((Element*)cursor)->next == null ? 1 : 0);
 	}
 	static unsafe CardSequences() {
 		free = null;

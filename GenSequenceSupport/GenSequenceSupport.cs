@@ -11,9 +11,8 @@ namespace GenSequenceSupport
       if (free != null)
       {
         *p = free;
-        // Pop the head of the free list by following its next field at offset 8, the same offset
-        // Element.next has.
-        free = *(Element**)((byte*)free + 8);
+        // Pop the head of the free list by following its next field.
+        free = (Element*)free->next;
       }
       else
       {
@@ -27,9 +26,8 @@ namespace GenSequenceSupport
     /// </summary>
     public static unsafe void InitSequence(Sequence* seq)
     {
-      void* target = seq;
-      *(nint*)target = 0;
-      *(nint*)((byte*)target + 8) = 0;
+      seq->first = null;
+      seq->last = null;
     }
 
     public static unsafe byte Ended(void* cursor)
@@ -43,11 +41,11 @@ namespace GenSequenceSupport
       {
         return 0;
       }
-      // A zero next field at offset 8 means this element is the last. A null cursor yields 0.
-      return (byte)(*(nint*)((byte*)cursor + 8) == 0 ? 1 : 0);
+      // A null next field means this element is the last. A null cursor yields 0.
+      return (byte)(((Element*)cursor)->next == null ? 1 : 0);
     }
 
-    static unsafe GenSequenceSupport() => free = ((Element*)0);
+    static unsafe GenSequenceSupport() => free = null;
   }
 
   [StructLayout(LayoutKind.Explicit)]
