@@ -7,7 +7,7 @@ namespace CardTrees
  // InitTree initializes a tree. Treat it as treeToIntialize = null.
  public static void InitTree(void** tre)
  {
-  *(void**)tre = null;
+  *tre = null;
 				 }
 
  // IsEmpty determines whether a tree is empty.

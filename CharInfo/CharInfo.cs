@@ -9,7 +9,7 @@ namespace CharInfo
 		/// </summary>
 		public static byte IsEOL(byte ch)
 		{
-			return (byte)((ch == (byte)'\n') ? (byte)1 : (byte)0);
+			return (byte)(ch == '\n' ? 1 : 0);
 		}
 		public static byte IsDigit(byte ch)
 		{
@@ -33,7 +33,7 @@ namespace CharInfo
 		{
 			if (ch == (byte)'-')
 				return 1;
-			return (byte)((ch == (byte)'+') ? (byte)1 : (byte)0);
+			return (byte)(ch == '+' ? 1 : 0);
 		}
 		public static byte IsLetter(byte ch)
 		{
@@ -60,7 +60,7 @@ namespace CharInfo
 		/// </summary>
 		public static byte IsControl(byte ch)
 		{
-			return (byte)((ch < (byte)' ') ? (byte)1 : (byte)0);
+			return (byte)(ch < ' ' ? 1 : 0);
 		}
 		public static byte EOL()
 		{
