@@ -27,8 +27,7 @@ namespace MkNameHandler.Strings {
       // Each word starts a fresh interim mark and hash sum.
       MkNameHandler.MarkInterimSpellix ();
       uint i = 0;
-      byte* t = str;
-      byte ch = t[i];
+      byte ch = str[i];
 
       while (true) {
         if (ch == 0) {
@@ -41,8 +40,7 @@ namespace MkNameHandler.Strings {
         }
         // Checked, so an index overflow throws rather than wrapping.
         i = checked(i + 1);
-        t = str;
-        ch = t[i];
+        ch = str[i];
       }
       MkNameHandler.MarkEnd ();
     } /* end WordEnter ()  */
@@ -56,8 +54,7 @@ namespace MkNameHandler.Strings {
     internal static unsafe void HashCurrentId (ushort *bucket)
     {
       // The bucket always falls in 0..5986.
-      uint t = (hashTotal % 5987);
-      *bucket = (ushort)t;
+      *bucket = (ushort)(hashTotal % 5987);
     } /* end HashCurrentId ()  */
 
     internal static void StringSummary ()
